@@ -31,7 +31,6 @@ public class ShowNote : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		showNote = false;
 		GameObject Pause = GameObject.FindGameObjectWithTag ("Pause");
 		// Needs an object tagged Pause that carries a PauseGUI; otherwise the lookup throws.
 		pauseGUI = Pause.GetComponent<PauseGUI> ();
