@@ -66,6 +66,7 @@ public class PauseGUI : MonoBehaviour {
 			// makes the branch do nothing.
 			if(GUI.Button(new Rect(Screen.width * .12f, Screen.height * .84f, Screen.width * .1f, Screen.height * .04f), "Back to Main Menu") && !buttonsDisabled)
 			{
+				HideWindow();
 				Application.LoadLevel("Start Menu");
 			}
 			
@@ -86,7 +87,7 @@ public class PauseGUI : MonoBehaviour {
 					// Locks Escape and the other pause buttons until the note's X button clears
 					// the flag in ShowNote.
 					buttonsDisabled = true;
-					ShowNote.ShowNoteByTexture(notepics[0]);
+					ShowNote.ShowNoteByTexture(notepics[1]);
 				}//end of if button is clicked
 			}//end of if player has 0
 			else
@@ -103,7 +104,7 @@ public class PauseGUI : MonoBehaviour {
 			{
 				if (GUI.Button(new Rect(Screen.width * .27f, Screen.height * .17f, Screen.width * .14f, Screen.height * .3f), notepics[2], niceNote)  && !buttonsDisabled){
 					buttonsDisabled = true;
-					ShowNote.ShowNoteByTexture(notepics[1]);
+					ShowNote.ShowNoteByTexture(notepics[2]);
 				}//end of if button is clicked
 			}//end of if player has 1
 			else
@@ -117,7 +118,7 @@ public class PauseGUI : MonoBehaviour {
 			{
 				if (GUI.Button(new Rect(Screen.width * .43f, Screen.height * .17f, Screen.width * .14f, Screen.height * .3f), notepics[3], niceNote) && !buttonsDisabled){
 					buttonsDisabled = true;
-					ShowNote.ShowNoteByTexture(notepics[2]);
+					ShowNote.ShowNoteByTexture(notepics[3]);
 				}//end of if button is clicked
 			}//end of if player has 2
 			else
@@ -131,7 +132,7 @@ public class PauseGUI : MonoBehaviour {
 			{
 				if (GUI.Button(new Rect(Screen.width * .59f, Screen.height * .17f, Screen.width * .14f, Screen.height * .3f), notepics[4], niceNote) && !buttonsDisabled){
 					buttonsDisabled = true;
-					ShowNote.ShowNoteByTexture(notepics[3]);
+					ShowNote.ShowNoteByTexture(notepics[4]);
 				}//end of if button is clicked
 			}//end of if player has 3
 			else
@@ -145,7 +146,7 @@ public class PauseGUI : MonoBehaviour {
 			{
 				if (GUI.Button(new Rect(Screen.width * .75f, Screen.height * .17f, Screen.width * .14f, Screen.height * .3f), notepics[5], niceNote) && !buttonsDisabled){
 					buttonsDisabled = true;
-					ShowNote.ShowNoteByTexture(notepics[4]);
+					ShowNote.ShowNoteByTexture(notepics[5]);
 				}//end of if button is clicked
 			}//end of if player has 4
 			else
@@ -160,7 +161,7 @@ public class PauseGUI : MonoBehaviour {
 			{
 				if (GUI.Button(new Rect(Screen.width * .12f, Screen.height * .52f, Screen.width * .14f, Screen.height * .3f), notepics[6], niceNote) && !buttonsDisabled){
 					buttonsDisabled = true;
-					ShowNote.ShowNoteByTexture(notepics[5]);
+					ShowNote.ShowNoteByTexture(notepics[6]);
 				}//end of if button is clicked
 			}//end of if player has 5
 			else
@@ -174,7 +175,7 @@ public class PauseGUI : MonoBehaviour {
 			{
 				if (GUI.Button(new Rect(Screen.width * .27f, Screen.height * .52f, Screen.width * .14f, Screen.height * .3f), notepics[7], niceNote) && !buttonsDisabled){
 					buttonsDisabled = true;
-					ShowNote.ShowNoteByTexture(notepics[6]);
+					ShowNote.ShowNoteByTexture(notepics[7]);
 				}//end of if button is clicked
 			}//end of if player has 6
 			else
@@ -188,7 +189,7 @@ public class PauseGUI : MonoBehaviour {
 			{
 				if (GUI.Button(new Rect(Screen.width * .43f, Screen.height * .52f, Screen.width * .14f, Screen.height * .3f), notepics[8], niceNote) && !buttonsDisabled){
 					buttonsDisabled = true;
-					ShowNote.ShowNoteByTexture(notepics[7]);
+					ShowNote.ShowNoteByTexture(notepics[8]);
 				}//end of if button is clicked
 			}//end of if player has 7
 			else
@@ -202,7 +203,7 @@ public class PauseGUI : MonoBehaviour {
 			{
 				if (GUI.Button(new Rect(Screen.width * .59f, Screen.height * .52f, Screen.width * .14f, Screen.height * .3f), notepics[9], niceNote) && !buttonsDisabled){
 					buttonsDisabled = true;
-					ShowNote.ShowNoteByTexture(notepics[8]);
+					ShowNote.ShowNoteByTexture(notepics[9]);
 				}//end of if button is clicked
 			}//end of if player has 8
 			else
@@ -216,7 +217,7 @@ public class PauseGUI : MonoBehaviour {
 			{
 				if (GUI.Button(new Rect(Screen.width * .75f, Screen.height * .52f, Screen.width * .14f, Screen.height * .3f), notepics[10], niceNote) && !buttonsDisabled){
 					buttonsDisabled = true;
-					ShowNote.ShowNoteByTexture(notepics[9]);
+					ShowNote.ShowNoteByTexture(notepics[10]);
 				}//end of if button is clicked
 			}//end of if player has 9
 			else

@@ -79,6 +79,9 @@ public class GameTests {
 		Click(680, 515);
 		Click(130, 515);
 		Assert.Equal(new[] { "quit", "load Start Menu" }, Events());
+		Click(650, 480);
+		Engine.Frame();
+		Assert.NotEqual("(0, 0, 0)", Program.pickup.eulerAngles.ToString());
 	}
 
 	[Fact]
@@ -93,7 +96,7 @@ public class GameTests {
 		Click(150, 200);
 		Engine.Frame();
 		Assert.NotNull(Drawn("Note"));
-		Assert.NotNull(GUI.controls.Find(c => c.kind == "Label").text);
+		Assert.Equal("note01", GUI.controls.Find(c => c.kind == "Label").text);
 		Engine.Frame(KeyCode.Escape);
 		Click(680, 515);
 		Assert.NotNull(Drawn("Notebook Inventory"));
