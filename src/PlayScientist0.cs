@@ -9,10 +9,9 @@ public class PlayScientist0 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Unity only calls OnTriggerEnter with a capital O, so this method is invoked only if other
-	/// code calls it.
+	/// Plays the scientist's clip when a collider enters this object's trigger.
 	/// </summary>
-	void onTriggerEnter() {
+	void OnTriggerEnter(Collider other) {
 		audio.Play ();
 	}
 

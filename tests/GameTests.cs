@@ -107,4 +107,11 @@ public class GameTests {
 		Engine.Frame(KeyCode.Escape);
 		Assert.Null(Drawn("Notebook Inventory"));
 	}
+
+	[Fact]
+	public void ScientistSpeaksWhenThePlayerEntersHisTrigger () {
+		Play("Main");
+		Engine.Trigger("scientist", Program.player.collider);
+		Assert.Equal(new[] { "play scientist0" }, Events());
+	}
 }

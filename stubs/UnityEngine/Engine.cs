@@ -57,7 +57,7 @@ namespace UnityEngine {
 
 		// As the physics engine does when a collider enters the trigger of the object named name.
 		public static void Trigger (string name, Collider other) {
-			foreach (GameObject o in objects.Where(o => o.name == name))
+			foreach (GameObject o in objects.Concat(pending).Where(o => o.name == name))
 				o.components.OfType<MonoBehaviour>().ToList().ForEach(b => Send(b, "OnTriggerEnter", other));
 		}
 
