@@ -18,7 +18,7 @@ public static class Program {
 			GameObject bird = new GameObject("bird");
 			bird.transform.position = new Vector3(4, 2, 7);
 			bird.AddComponent<Collider>();
-			bird.AddComponent<PlayBirdClip1>().clip = new AudioClip { name = "bird" };
+			bird.AddComponent<PlayBirdClip1>().clip = new AudioClip { name = "bird", length = 1f };
 			GameObject scientist = new GameObject("scientist");
 			scientist.AddComponent<Collider>();
 			scientist.AddComponent<PlayScientist0>().audio.clip = new AudioClip { name = "scientist0" };

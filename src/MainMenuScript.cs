@@ -34,8 +34,7 @@ public class MainMenuScript : MonoBehaviour {
 		// Rects are fractions of the screen, so the play button sits at 71.5% across and 76% down
 		// at any resolution.
 		if (GUI.Button ( new Rect (Screen.width * .715f, Screen.height * .76f, Screen.width * .2f, Screen.height *.1f), play, labelStyle)){
-			// Clearing all three flags greys out every button for the rest of this scene once any
-			// one is pressed.
+			// Clearing all three flags greys out every button for the rest of this scene.
 			startEnabled = false;
 			creditsEnabled = false;
 			tutorialEnabled = false;
@@ -46,9 +45,7 @@ public class MainMenuScript : MonoBehaviour {
 		
 		GUI.enabled = creditsEnabled;
 		if (GUI.Button ( new Rect (Screen.width * .05f, Screen.height * .46f, Screen.width * .2f, Screen.height * .1f), credits, labelStyle)){
-			startEnabled = false;
 			creditsEnabled = false;
-			tutorialEnabled = false;
 		}
 		
 		GUI.enabled = tutorialEnabled;

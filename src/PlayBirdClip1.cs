@@ -3,6 +3,7 @@ using UnityEngine;
 public class PlayBirdClip1 : MonoBehaviour {
 
 	public AudioClip clip;
+	private float nextPlay;
 
 	// Use this for initialization
 	void Start () {
@@ -11,8 +12,10 @@ public class PlayBirdClip1 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Called from Update, so a new one-shot copy of the clip starts every frame at the
-		// collider's position.
-		AudioSource.PlayClipAtPoint (clip, collider.transform.position);
+		// Starts a new one-shot copy of the clip at the collider's position once the last one has ended.
+		if (Time.time >= nextPlay) {
+			AudioSource.PlayClipAtPoint (clip, collider.transform.position);
+			nextPlay = Time.time + clip.length;
+		}
 	}
 }

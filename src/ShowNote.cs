@@ -52,9 +52,7 @@ public class ShowNote : MonoBehaviour {
 		if (Instance.showNote == true)
 		{
 			GUI.Box(new Rect(Screen.width * .3f, Screen.height * .15f, Screen.width * .38f, Screen.height * .7f), "Note");
-			// The label rect is wider than the box (42% against 38%), so a wide texture can run
-			// past the box's right edge.
-			GUI.Label(new Rect(Screen.width * .34f, Screen.height * .18f,Screen.width * .42f, Screen.height *.65f), Instance.noteTexture);
+			GUI.Label(new Rect(Screen.width * .34f, Screen.height * .18f,Screen.width * .3f, Screen.height *.65f), Instance.noteTexture);
 			
 			if (GUI.Button(new Rect(Screen.width * .63f, Screen.height * .16f, Screen.width * .04f, Screen.height * .03f), "X"))
 			{

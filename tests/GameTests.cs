@@ -17,7 +17,7 @@ public class GameTests {
 		Engine.Frame(KeyCode.None, new Vector3(x, y, 0));
 	}
 
-	// What played, loaded or quit, less the bird that sings every frame in "Main".
+	// What played, loaded or quit, less the bird that sings in "Main".
 	static string[] Events () {
 		return Engine.log.FindAll(line => !line.StartsWith("play bird")).ToArray();
 	}
@@ -38,9 +38,13 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void BirdPlaysItsClipAtItsColliderEveryFrame () {
+	public void BirdPlaysItsClipAtItsColliderAgainOnceItHasEnded () {
 		Play("Main");
-		Engine.Frame();
+		for (int i = 1; i < 40; i++)
+			Engine.Frame();
+		Assert.Equal(new[] { "play bird at (4, 2, 7)" }, Engine.log);
+		for (int i = 0; i < 20; i++)
+			Engine.Frame();
 		Assert.Equal(new[] { "play bird at (4, 2, 7)", "play bird at (4, 2, 7)" }, Engine.log);
 	}
 
@@ -49,16 +53,13 @@ public class GameTests {
 		Play("Start Menu");
 		Click(100, 300);
 		Engine.Frame();
-		Assert.All(GUI.controls.GetRange(1, 3), c => Assert.False(c.enabled));
-		Click(100, 400);
-		Assert.Empty(Engine.log);
-		Play("Start Menu");
-		Click(100, 400);
-		Assert.Equal(new[] { "quit" }, Engine.log);
-		Play("Start Menu");
+		Assert.False(Drawn("creditsbutton").enabled);
 		Click(650, 480);
 		Assert.False(Drawn("creditsbutton").enabled || Drawn("exitbutton").enabled);
 		Assert.Equal(new[] { "load Main" }, Engine.log);
+		Play("Start Menu");
+		Click(100, 400);
+		Assert.Equal(new[] { "quit" }, Engine.log);
 	}
 
 	[Fact]

@@ -48,6 +48,7 @@ namespace UnityEngine {
 				GUI.enabled = true;
 				Send(b, "OnGUI");
 			}
+			Time.time += Time.deltaTime;
 			if (next != null) {
 				string name = next;
 				next = null;

@@ -86,6 +86,7 @@ namespace UnityEngine {
 	}
 
 	public class AudioClip : Object {
+		public float length;
 	}
 
 	public class Texture : Object {
@@ -257,7 +258,7 @@ namespace UnityEngine {
 	}
 
 	public static class Time {
-		public static float timeScale = 1f;
+		public static float timeScale = 1f, time;
 		public static float deltaTime { get { return Engine.frameTime * timeScale; } }
 	}
 
