@@ -277,7 +277,7 @@ namespace UnityEngine {
 
 		// The scene changes at the end of the frame.
 		public static void LoadLevel (string name) {
-			loadedLevelName = Engine.next = name;
+			Engine.next = name;
 		}
 
 		public static void Quit () {
