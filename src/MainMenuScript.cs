@@ -5,7 +5,7 @@ public class MainMenuScript : MonoBehaviour {
 	private GUISkin buttonSkin;
 	private bool startEnabled = true;
 	private bool creditsEnabled = true;
-	private bool tutorialEnabled = true;
+	private bool exitEnabled = true;
 	
 	// Use this for initialization
 	void Start () {
@@ -37,7 +37,7 @@ public class MainMenuScript : MonoBehaviour {
 			// Clearing all three flags greys out every button for the rest of this scene.
 			startEnabled = false;
 			creditsEnabled = false;
-			tutorialEnabled = false;
+			exitEnabled = false;
 			
 			Application.LoadLevel("Main");
 		}
@@ -48,11 +48,11 @@ public class MainMenuScript : MonoBehaviour {
 			creditsEnabled = false;
 		}
 		
-		GUI.enabled = tutorialEnabled;
+		GUI.enabled = exitEnabled;
 		if (GUI.Button ( new Rect (Screen.width *.05f, Screen.height * .61f, Screen.width * .2f, Screen.height * .1f), exit, labelStyle)){
 			startEnabled = false;
 			creditsEnabled = false;
-			tutorialEnabled = false;
+			exitEnabled = false;
 			
 			Application.Quit();
 			
